@@ -15,7 +15,8 @@ namespace Microsoft.SmallBasic.Library
 
         public static implicit operator Primitive(string text) => new Primitive(text);
 
-        public static implicit operator Primitive(double number) => new Primitive(number.ToString());
+        // Numbers print as Small Basic's decimal numbers do: in plain digits, to 15 significant digits.
+        public static implicit operator Primitive(double number) => new Primitive(number.ToString("0.############################"));
 
         // Text that is not a number counts as 0 in arithmetic.
         internal double Number => double.TryParse(text, out var number) ? number : 0;

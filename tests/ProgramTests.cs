@@ -35,9 +35,10 @@ public class ProgramTests
     [Fact]
     public void GoesAgainOnChoiceOneAndEndsAtTheEndOfTheInput()
     {
-        var output = Run("16\n1\n3\n");
-        Assert.Contains("| 4294967296 | 68719476736\n", output);
-        Assert.Contains("1 | 3 | 9 | 27 | 81 | 243 | 729 | 2187 | 6561 | 19683\n", output);
+        var output = Run("100\n1\n1.1\n");
+        Assert.Contains("from 1s to 1000000000000000000s", output);
+        Assert.Contains("| 10000000000000000 | 1000000000000000000\n", output);
+        Assert.Contains("1 | 1.1 | 1.21 | 1.331 | 1.4641 | 1.61051 | 1.771561 | 1.9487171 | 2.14358881 | 2.357947691\n", output);
         Assert.Equal(2, output.Split("Choice: ").Length - 1);
     }
 
